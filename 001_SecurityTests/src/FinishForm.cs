@@ -480,20 +480,20 @@ namespace SecurityTests
                 rpt.Load("rpt\\view_result_oth.frx");
 
             rpt.RegisterData(ds, "mainView");
-            // Only the non-ohr report receives isGun: Cat5, Cat7 and Cat9 get the second text,
-            // Cat10 and Cat11 an empty one, all others keep this default.
+            // Only the non-ohr report receives isGun: K4, K6 and K8 get the second text,
+            // K9 and K10 an empty one, all others keep this default.
             string isGun = "(с применением оружия)";
             if (SecurityConfig.OhranaTest.IsOhr == false)
             {
-                if (SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.Cat5 ||
-                            SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.Cat7 ||
-                            SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.Cat9)
+                if (SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.K4 ||
+                            SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.K6 ||
+                            SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.K8)
                 {
                     isGun = "(только спецсредства)";
                 }
                 else if (
-                        SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.Cat10 ||
-                        SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.Cat11
+                        SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.K9 ||
+                        SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.K10
                         )
                 {
                     isGun = "";

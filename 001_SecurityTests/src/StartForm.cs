@@ -17,9 +17,7 @@ namespace SecurityTests
 
       categoryLabel.Text = SecurityConfig.SettingClass.CategoryTrip;
       timerLab.Text = (SecurityConfig.SettingClass.ProcessSet.TimerTest) ? (SecurityConfig.SettingClass.ProcessSet.MinuteForTimer.ToString() + " мин.") : "нет";
-      // Inverted on purpose against the flag: PropuskQuest true shows "нет" for "can skip
-      // questions".
-      propuskLab.Text = (SecurityConfig.SettingClass.ProcessSet.PropuskQuest) ? "нет" : "да";
+      propuskLab.Text = (SecurityConfig.SettingClass.ProcessSet.PropuskQuest) ? "да" : "нет";
       moreLab.Text = (SecurityConfig.SettingClass.ProcessSet.MoreEnd) ? "да" : "нет";
       oneClickLab.Text = (SecurityConfig.SettingClass.ProcessSet.OneClickCheck) ? "да" : "нет";
 

@@ -314,7 +314,7 @@ namespace SecurityEngine
             try
             {
                 var xCreateWrite = new StreamWriter(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
-                                                    "\\securityTests\\config.xml");
+                                                    "\\SecurityTests\\config.xml");
                 xCreateWrite.Write(
                     "<config>\r\n" + "    <result state=\"EndOfTest\" second=\"1\" />\r\n" + "    <propusk check=\"False\" />\r\n" +
                     "    <more check=\"False\" />\r\n" + "    <timer check=\"False\" minute=\"1\" />\r\n" + "    <oneclick check=\"False\" />\r\n" +

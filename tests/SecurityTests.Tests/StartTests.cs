@@ -1,0 +1,94 @@
+using System.IO;
+using System.Windows.Forms;
+using SecurityConfig;
+using Xunit;
+
+namespace SecurityTests.Tests
+{
+    /// <summary>
+    /// J1, J8, J9, J12: the start, the menu, About and the training-organisation window.
+    /// </summary>
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartWritesDefaultConfigAndLoadsIt()
+        {
+            string app = Env.Fresh();
+
+            Assert.True(Program.LoadSettings());
+
+            Assert.True(File.Exists(Path.Combine(app, "config.xml")));
+            Assert.Equal(1500, SettingClass.SplashSleep);
+            Assert.True(SettingClass.Update);
+            Assert.Equal(CategoryEnum.none, SettingClass.Category);
+        }
+
+        [Theory]
+        [InlineData("DELETE FROM ANSWER WHERE ID = 24")]
+        [InlineData("UPDATE ANSWER SET TEXT_A = 'Должен.' WHERE ID = 24")]
+        [InlineData(null)]
+        public void StartFailsWhenTheBankProbeFails(string sql)
+        {
+            string app = Env.Fresh(sql != null);
+            if (sql != null)
+                Env.Sql(sql);
+
+            Assert.False(Program.LoadSettings());
+            Assert.Contains("Ошибка присоединения к базе sqlite", File.ReadAllText(Directory.GetFiles(Path.Combine(app, "log"))[0]));
+        }
+
+        [Fact]
+        public void MenuSetsCategory()
+        {
+            Env.Started();
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                ToolStripMenuItem categoryMenu = Env.Field<ToolStripMenuItem>(main, "categoryMenu");
+                Assert.Equal(11, categoryMenu.DropDownItems.Count);
+
+                categoryMenu.DropDownItems[4].PerformClick();
+
+                Assert.Equal(CategoryEnum.K4, SettingClass.Category);
+                Assert.Equal(categoryMenu.DropDownItems[4].Text, SettingClass.CategoryTrip);
+                Assert.True(Env.Field<ToolStripMenuItem>(main, "startItem").Enabled);
+            }
+        }
+
+        [Fact]
+        public void MenuOpensAboutAndTrainingOrganisation()
+        {
+            Env.Started();
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                string about = null, reklama = null;
+                Env.OnDialog<AboutForm>(form => { about = Env.Field<RichTextBox>(form, "aboutRich").Text; form.Close(); });
+                Env.Click(main, "aboutItem");
+                Env.OnDialog<IguanaForm>(form => { reklama = Env.Field<TextBox>(form, "reklamaBox").Text; form.Close(); });
+                Env.Click(main, "iguanaItem");
+
+                Assert.StartsWith("Ошибка загрузки файла сведений о программе!", about);
+                Assert.Contains("Альфа-Обучение", reklama);
+            }
+        }
+
+        [Fact]
+        public void WithoutVisualStylesHeaderPanelsTakeInitColour()
+        {
+            string app = Env.Fresh();
+            Program.LoadSettings();
+            string config = Path.Combine(app, "config.xml");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("visualstyles=\"True\"", "visualstyles=\"False\""));
+            Assert.True(Program.LoadSettings());
+
+            using (AboutForm about = new AboutForm())
+            using (IguanaForm iguana = new IguanaForm())
+            {
+                Assert.Equal(SettingClass.StylesStruct.Init, Env.Field<Panel>(about, "initPanel").BackColor);
+                Assert.Equal(SettingClass.StylesStruct.Init, Env.Field<Panel>(iguana, "initPanel").BackColor);
+                Assert.Null(Env.Field<Panel>(iguana, "initPanel").BackgroundImage);
+            }
+        }
+    }
+}
