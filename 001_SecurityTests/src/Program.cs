@@ -33,7 +33,7 @@ namespace SecurityTests
 
             SplashForm splash = new SplashForm();
             splash.Show();
-            splash.Refresh();
+            Application.DoEvents();
             Thread.Sleep(SettingClass.SplashSleep);
             splash.Close();
 
