@@ -239,11 +239,11 @@ namespace SecurityTests
                     colorRadio.BackColor = right ? SettingClass.StylesStruct.IsTrue : SettingClass.StylesStruct.IsFalse;
                     colorTimer.Interval = SettingClass.ResultSet.SecondForColor * 1000;
                     colorTimer.Start();
-                    UpdateButtons();
-                    return;
+                    break;
             }
             UpdateButtons();
-            AfterAnswer();
+            if (!colorTimer.Enabled)
+                AfterAnswer();
         }
 
         private void colorTimer_Tick(object sender, EventArgs e)
