@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml;
 
 using SecurityConfig;
 using SecurityEngine;
@@ -42,7 +43,8 @@ namespace SecurityTests
         private RadioButton colorRadio;
 
         /// <summary>
-        /// Fills the category menu and takes the colours and fonts of the question and answers.
+        /// Fills the category menu, takes the colours and fonts of the question and answers, and
+        /// opens where the window was closed (or maximized) when memorypos is on.
         /// </summary>
         public MainForm()
         {
@@ -65,22 +67,73 @@ namespace SecurityTests
             answersPanel.BackColor = styles.Answer;
             answersPanel.Font = new Font(styles.AName, styles.ASize, (FontStyle)Enum.Parse(typeof(FontStyle), styles.AStyle));
             answersPanel.ForeColor = styles.AColor;
+
+            if (SettingClass.Position)
+            {
+                if (SettingClass.IsMax)
+                    WindowState = FormWindowState.Maximized;
+                else
+                {
+                    StartPosition = FormStartPosition.Manual;
+                    Bounds = new Rectangle(Convert.ToInt32(SettingClass.Size[0]), Convert.ToInt32(SettingClass.Size[1]),
+                        Convert.ToInt32(SettingClass.Size[2]), Convert.ToInt32(SettingClass.Size[3]));
+                }
+            }
+        }
+
+        /// <summary>
+        /// When memorypos is on, writes to config.xml whether the window is maximized and its
+        /// normal bounds.
+        /// </summary>
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!SettingClass.Position)
+                return;
+            try
+            {
+                XmlDocument xDoc = new XmlDocument();
+                xDoc.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
+                          "\\SecurityTests\\config.xml");
+                XmlElement xmlElement = xDoc.DocumentElement;
+
+                Rectangle bounds = (WindowState == FormWindowState.Normal) ? Bounds : RestoreBounds;
+                xmlElement.SelectSingleNode("memorypos").Attributes["max"].Value = (WindowState == FormWindowState.Maximized).ToString();
+                xmlElement.SelectSingleNode("memorypos").Attributes["size"].Value =
+                    bounds.Left + "," + bounds.Top + "," + bounds.Width + "," + bounds.Height;
+                xDoc.Save(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
+                          "\\SecurityTests\\config.xml");
+            }
+            catch (Exception ex)
+            {
+                Engine.WriteLog("Ошибка записи размеров и позиции главного окна", ex.ToString());
+            }
         }
 
         private void categoryItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem item = (ToolStripMenuItem)sender;
-            SettingClass.Category = (CategoryEnum)item.Tag;
-            SettingClass.CategoryTrip = item.Text;
-            this.Text = "SecurityTests - " + item.Text;
+            SettingClass.Category = (CategoryEnum)((ToolStripMenuItem)sender).Tag;
+            ShowCategory();
             startItem.Enabled = true;
+        }
+
+        /// <summary>
+        /// Names the current category in CategoryTrip and the window title.
+        /// </summary>
+        private void ShowCategory()
+        {
+            SettingClass.CategoryTrip = categoryNames[(int)SettingClass.Category];
+            this.Text = "SecurityTests - " + SettingClass.CategoryTrip;
         }
 
         private void startItem_Click(object sender, EventArgs e)
         {
             StartForm startForm = new StartForm();
             if (startForm.ShowDialog() == DialogResult.OK)
+            {
+                // StartForm may have switched the category (K3↔K4, K5↔K6, K7↔K8).
+                ShowCategory();
                 StartTest();
+            }
         }
 
         private void aboutItem_Click(object sender, EventArgs e)
@@ -255,12 +308,13 @@ namespace SecurityTests
         }
 
         /// <summary>
-        /// Ends the test on too many errors (when that rule is on) or once every question is
-        /// answered; else moves on when an answer should do so.
+        /// Ends the test on too many errors (more than allowed with MoreEnd, more than 2 with
+        /// AutoEnd) or once every question is answered; else moves on when an answer should do so.
         /// </summary>
         private void AfterAnswer()
         {
-            if (SettingClass.ProcessSet.MoreEnd && OhranaTest.RealError > OhranaTest.ErrorCount)
+            if ((SettingClass.ProcessSet.MoreEnd && OhranaTest.RealError > OhranaTest.ErrorCount)
+                || (SettingClass.ProcessSet.AutoEnd && OhranaTest.RealError > 2))
                 Finish(1);
             else if (OhranaTest.Questions.TrueForAll(quest => quest.RealTrue != null))
                 Finish(0);

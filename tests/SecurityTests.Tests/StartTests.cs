@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SecurityConfig;
@@ -53,6 +54,47 @@ namespace SecurityTests.Tests
                 Assert.Equal(categoryMenu.DropDownItems[4].Text, SettingClass.CategoryTrip);
                 Assert.True(Env.Field<ToolStripMenuItem>(main, "startItem").Enabled);
             }
+        }
+
+        /// <summary>
+        /// With memorypos on, closing writes max and the bounds and the next start takes them (or
+        /// opens maximized); with it off nothing is written and the window opens centred.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void WindowOpensWhereItWasClosed(bool memory)
+        {
+            string app = Env.Fresh();
+            Program.LoadSettings();
+            string config = Path.Combine(app, "config.xml");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("check=\"False\" max=\"True\"", "check=\"" + memory + "\" max=\"True\""));
+            string written = File.ReadAllText(config);
+            Assert.True(Program.LoadSettings());
+            Rectangle bounds = new Rectangle(30, 40, 700, 500);
+
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                main.WindowState = FormWindowState.Normal;
+                main.Bounds = bounds;
+                main.Close();
+            }
+
+            if (memory)
+                Assert.Contains("max=\"False\" size=\"30,40,700,500\"", File.ReadAllText(config));
+            else
+                Assert.Equal(written, File.ReadAllText(config));
+            Assert.True(Program.LoadSettings());
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                Assert.Equal(memory, main.Bounds == bounds);
+                Assert.Equal(memory ? FormStartPosition.Manual : FormStartPosition.CenterScreen, main.StartPosition);
+            }
+            SettingClass.IsMax = true;
+            using (MainForm main = new MainForm())
+                Assert.Equal(memory ? FormWindowState.Maximized : FormWindowState.Normal, main.WindowState);
         }
 
         [Fact]

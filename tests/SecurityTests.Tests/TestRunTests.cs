@@ -26,7 +26,7 @@ namespace SecurityTests.Tests
         /// Starts the program's settings with these rules, picks the category from the menu and
         /// starts the test through StartForm.
         /// </summary>
-        private void Begin(CategoryEnum category, ProcessStruct rules, ResultEnum result = ResultEnum.EndOfTest)
+        private void Begin(CategoryEnum category, ProcessStruct rules, ResultEnum result = ResultEnum.EndOfTest, bool special = false)
         {
             Env.Started();
             SettingClass.ProcessSet = rules;
@@ -34,13 +34,18 @@ namespace SecurityTests.Tests
             main = new MainForm();
             main.Show();
             Env.Field<ToolStripMenuItem>(main, "categoryMenu").DropDownItems[(int)category - 1].PerformClick();
-            Env.OnDialog<StartForm>(form => Env.Click(form, "startBut"));
+            Env.OnDialog<StartForm>(form =>
+            {
+                if (special)
+                    Env.Field<RadioButton>(form, "specRadio").Checked = true;
+                Env.Click(form, "startBut");
+            });
             Env.Click(main, "startItem");
         }
 
-        private static ProcessStruct Rules(bool skip = false, bool moreEnd = false, bool timer = false, bool oneClick = false)
+        private static ProcessStruct Rules(bool skip = false, bool moreEnd = false, bool timer = false, bool oneClick = false, bool autoEnd = false)
         {
-            return new ProcessStruct(skip, moreEnd, timer, 1, oneClick, false);
+            return new ProcessStruct(skip, moreEnd, timer, 1, oneClick, autoEnd);
         }
 
         private QuestionStruct Current
@@ -70,10 +75,10 @@ namespace SecurityTests.Tests
         /// </summary>
         private string[] OnFinish(string button)
         {
-            string[] result = new string[5];
+            string[] result = new string[6];
             Env.OnDialog<FinishForm>(form =>
             {
-                string[] labels = { "zachLab", "errLab", "trueLab", "falseLab", "timerLab" };
+                string[] labels = { "zachLab", "errLab", "trueLab", "falseLab", "timerLab", "categoryLab" };
                 for (int i = 0; i < labels.Length; i++)
                     result[i] = Env.Field<Label>(form, labels[i]).Text;
                 Env.Click(form, button);
@@ -149,18 +154,46 @@ namespace SecurityTests.Tests
             Assert.Equal(skip, Env.Field<FlowLayoutPanel>(main, "questButtonsPanel").Enabled);
         }
 
-        [Fact]
-        public void TooManyErrorsEndTheTest()
+        /// <summary>
+        /// MoreEnd ends past the allowed errors (1 for r6), AutoEnd past 2; with neither all 6
+        /// questions are answered.
+        /// </summary>
+        [Theory]
+        [InlineData(true, false, 2, "2 ошибки")]
+        [InlineData(false, true, 3, "3 ошибки")]
+        [InlineData(false, false, 6, "6 ошибок")]
+        public void TooManyErrorsEndTheTest(bool moreEnd, bool autoEnd, int endsAt, string errorText)
         {
-            Begin(CategoryEnum.r6, Rules(skip: true, moreEnd: true));
+            Begin(CategoryEnum.r6, Rules(skip: true, moreEnd: moreEnd, autoEnd: autoEnd));
             string[] result = OnFinish("closeBut");
 
-            Answer(false);
-            Assert.Null(result[0]);
-            Env.Click(main, "nextBut");
-            Answer(false);
+            int errors = 0;
+            while (result[0] == null)
+            {
+                Answer(false);
+                errors++;
+                Env.Click(main, "nextBut");
+            }
 
-            Assert.Equal(new[] { "Не зачёт", "2 ошибки", "0%", "100%" }, result.Take(4));
+            Assert.Equal(endsAt, errors);
+            Assert.Equal(new[] { "Не зачёт", errorText, "0%", "100%" }, result.Take(4));
+        }
+
+        [Fact]
+        public void ResultNamesTheSwitchedCategory()
+        {
+            Begin(CategoryEnum.K3, Rules(skip: true), special: true);
+            string[] result = OnFinish("closeBut");
+            Assert.Equal(CategoryEnum.K4, SettingClass.Category);
+
+            for (int i = 1; i <= OhranaTest.QCount; i++)
+            {
+                Answer(true);
+                Env.Click(main, "nextBut");
+            }
+
+            Assert.Equal("Периодическая проверка, категория K4", result[5]);
+            Assert.Equal("SecurityTests - " + result[5], main.Text);
         }
 
         [Fact]
