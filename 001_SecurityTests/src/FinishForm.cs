@@ -365,9 +365,9 @@ namespace SecurityTests
                             allAns++;
                     }
                     // Same formula with allAns as the base; 10 answered with 2 errors give 80.00.
-                    // With nothing answered this throws.
-                    trueLab.Text = Decimal.Round((Convert.ToDecimal(allAns) - Convert.ToDecimal(SecurityConfig.OhranaTest.RealError)) / (Convert.ToDecimal(allAns) / 100), 2).ToString();
-                    falseLab.Text = (100 - Convert.ToDouble(trueLab.Text)).ToString() + "%";
+                    // With nothing answered there is no share, and both show 0%.
+                    trueLab.Text = (allAns == 0) ? "0" : Decimal.Round((Convert.ToDecimal(allAns) - Convert.ToDecimal(SecurityConfig.OhranaTest.RealError)) / (Convert.ToDecimal(allAns) / 100), 2).ToString();
+                    falseLab.Text = (allAns == 0) ? "0%" : (100 - Convert.ToDouble(trueLab.Text)).ToString() + "%";
                 }
                 // Appended once here, after both branches have parsed trueLab as a number.
                 trueLab.Text += "%";

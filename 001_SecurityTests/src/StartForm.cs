@@ -102,13 +102,15 @@ namespace SecurityTests
       SecurityConfig.SettingClass.ErrCount = -1;
       try
       {
-        SQLiteDataReader dr = command.ExecuteReader();
-        // If several rows match, the last one wins; with none, the labels keep their designer
-        // text.
-        while (dr.Read())
+        using (SQLiteDataReader dr = command.ExecuteReader())
         {
-          countLab.Text = dr[0].ToString();
-          oshLab.Text = dr[1].ToString();
+          // If several rows match, the last one wins; with none, the labels keep their designer
+          // text.
+          while (dr.Read())
+          {
+            countLab.Text = dr[0].ToString();
+            oshLab.Text = dr[1].ToString();
+          }
         }
 
         SecurityConfig.SettingClass.QuestCount = Convert.ToInt32(countLab.Text);
@@ -117,6 +119,7 @@ namespace SecurityTests
       catch { }
       finally
       {
+        command.Dispose();
         SecurityConfig.SettingClass.ConnectDB.Close();
       }
 
@@ -183,6 +186,9 @@ namespace SecurityTests
               break;
           }
         }
+        // The counts were loaded for the category the form opened with: a form for the chosen
+        // category loads them again.
+        new StartForm().Dispose();
       }
       // startBut has DialogResult OK, so the caller sees OK once the form closes.
       Close();

@@ -55,6 +55,7 @@ namespace SecurityTests
         {
             ChangeListForm changeForm = new ChangeListForm(versionLabel.Text, changeTxt);
             changeForm.ShowDialog();
+            changeForm.Dispose();
         }
     }
 }

@@ -278,6 +278,7 @@ namespace SecurityTests.Tests
         public void StartFormShowsCountsAndSwitchesGunOrSpecial(CategoryEnum category, bool special, CategoryEnum started)
         {
             Env.Started();
+            Env.Sql("UPDATE ERRORS SET ERR_COUNT = 3 WHERE ID <> " + (int)category);
             SettingClass.Category = category;
             SettingClass.ProcessSet = Rules(skip: true);
             using (StartForm form = new StartForm())
@@ -292,6 +293,18 @@ namespace SecurityTests.Tests
                 Env.Click(form, "startBut");
             }
             Assert.Equal(started, SettingClass.Category);
+            Assert.Equal(started == category ? 1 : 3, SettingClass.ErrCount);
+        }
+
+        [Fact]
+        public void EarlyEndWithNothingAnsweredShowsNoShare()
+        {
+            Env.Started();
+            SettingClass.Category = CategoryEnum.K3;
+            Assert.True(SecurityEngine.Engine.GetDataTestOth());
+
+            using (FinishForm form = new FinishForm("00:03", 1))
+                Assert.Equal(new[] { "0%", "0%" }, new[] { "trueLab", "falseLab" }.Select(name => Env.Field<Label>(form, name).Text));
         }
 
         [Fact]
