@@ -83,7 +83,7 @@ namespace SecurityTests.Tests
         [InlineData("minute=\"1\"", "minute=\"31\"")]
         [InlineData("sleep=\"1500\"", "sleep=\"99\"")]
         [InlineData("state=\"EndOfTest\"", "state=\"Other\"")]
-        [InlineData("</config>", "<ticket date=\"\" count=\"0\" /></config>")]
+        [InlineData("</config>", "<extra /></config>")]
         public void GetSettingsRejectsOutOfRangeFiles(string valid, string invalid)
         {
             string config = Path.Combine(Env.Started(), "config.xml");
@@ -95,13 +95,13 @@ namespace SecurityTests.Tests
         }
 
         [Fact]
-        public void SaveGenerateFailsOnStandardConfig()
+        public void SaveGenerateWritesTicketOnStandardConfig()
         {
             string config = Path.Combine(Env.Started(), "config.xml");
-            string before = File.ReadAllText(config);
 
-            Assert.False(Engine.SaveGenerate(3, "14.12.2026"));
-            Assert.Equal(before, File.ReadAllText(config));
+            Assert.True(Engine.SaveGenerate(3, "14.12.2026"));
+            Assert.Contains("<ticket date=\"14.12.2026\" count=\"3\" />", File.ReadAllText(config));
+            Reload();
         }
 
         [Fact]

@@ -133,12 +133,13 @@ namespace SecurityEngine
                     throw new Exception(String.Format("Неверная выборка данных из базы sqlite, результат: {0}", iTest));
                 }
 
-                // On the failure path the connection is not closed here. It stays open until the
-                // next assignment or use.
                 SecurityConfig.SettingClass.ConnectDB.Close();
             }
             catch (Exception ex)
             {
+                // A failed probe closes the connection it opened as well.
+                if (SecurityConfig.SettingClass.ConnectDB != null)
+                    SecurityConfig.SettingClass.ConnectDB.Close();
                 WriteLog("Ошибка присоединения к базе sqlite", ex.ToString());
 
                 return false;
@@ -160,10 +161,11 @@ namespace SecurityEngine
                 SecurityConfig.ProcessStruct iProcessStr = new SecurityConfig.ProcessStruct();
                 SecurityConfig.StylesStruct iStylesStruct = new SecurityConfig.StylesStruct();
 
-                // The root must have exactly 15 children, which is the node set that CreateConfig
-                // writes. Adding a node to the file means updating this count. Comments and
-                // whitespace nodes also count as children when they are preserved.
-                if (xmlElement.ChildNodes.Count != 15)
+                // Besides the ticket node that SaveGenerate adds, the root must have exactly 15
+                // children, which is the node set that CreateConfig writes. Adding a node to the
+                // file means updating this count. Comments and whitespace nodes also count as
+                // children when they are preserved.
+                if (xmlElement.ChildNodes.Count - xmlElement.SelectNodes("ticket").Count != 15)
                 {
                     throw new Exception(String.Format("Неверное количество узлов в настройках: {0} (необходимо 15)", xmlElement.ChildNodes.Count));
                 }
@@ -569,9 +571,8 @@ namespace SecurityEngine
         }
 
         /// <summary>
-        /// Writes into a ticket node. That node is not among the 15 that CreateConfig writes, so on
-        /// such a file SelectSingleNode returns null and the method returns false. A file that has
-        /// this node would in turn fail the 15-node count in CheckSettings.
+        /// Writes into a ticket node. That node is not among the 15 that CreateConfig writes, so it
+        /// is added to such a file first; CheckSettings leaves it out of its 15-node count.
         /// </summary>
         public static bool SaveGenerate(int iCount, string iDate)
         {
@@ -582,6 +583,13 @@ namespace SecurityEngine
                           "\\SecurityTests\\config.xml");
                 XmlElement xmlElement = xDoc.DocumentElement;
 
+                if (xmlElement.SelectSingleNode("ticket") == null)
+                {
+                    XmlElement ticket = xDoc.CreateElement("ticket");
+                    ticket.SetAttribute("date", "");
+                    ticket.SetAttribute("count", "0");
+                    xmlElement.AppendChild(ticket);
+                }
                 xmlElement.SelectSingleNode("ticket").Attributes["date"].Value = iDate.ToString();
                 xmlElement.SelectSingleNode("ticket").Attributes["count"].Value = iCount.ToString();
 
