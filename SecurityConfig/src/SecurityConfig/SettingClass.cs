@@ -313,13 +313,11 @@ namespace SecurityConfig
         public static void SetRealOtvet(int iRealOtvet)
         {
             // QuestionStruct is a struct, so the list indexer returns a copy; changes to tmpSet do
-            // not reach the list until the copy is written back at the end of the method. The new
-            // QuestionStruct() made here is overwritten at once.
-            QuestionStruct tmpSet = new QuestionStruct();
+            // not reach the list until the copy is written back at the end of the method.
             // RealQuest is 1-based, so RealQuest 3 reads Questions[2]; a RealQuest of 0, which
             // Clear() leaves behind, throws ArgumentOutOfRangeException here, as does a null
             // Questions list.
-            tmpSet = OhranaTest.Questions[OhranaTest.RealQuest - 1];
+            QuestionStruct tmpSet = OhranaTest.Questions[OhranaTest.RealQuest - 1];
             tmpSet.RealOtvet = iRealOtvet;
             // The check is "== true", so both false and a null IsOhr (the state after Clear())
             // take the Yes/No branch below; only an explicit true uses the answer list.
@@ -876,7 +874,7 @@ namespace SecurityConfig
         /// or int pairs gives a valid call that silently mixes up question and answer settings.
         /// </summary>
         public StylesStruct(Color iInit, Color iChoose, Color iIsTrue, Color iIsFalse, Color iQuestion, Color iAnswer,
-            string iQName, string iAName, string iQStyle, string iAStyle, int iQSize, int iASize, Color IQColor, Color iAColor)
+            string iQName, string iAName, string iQStyle, string iAStyle, int iQSize, int iASize, Color iQColor, Color iAColor)
         {
             this.init = iInit;
             this.choose = iChoose;
@@ -890,7 +888,7 @@ namespace SecurityConfig
             this.aStyle = iAStyle;
             this.qSize = iQSize;
             this.aSize = iASize;
-            this.qColor = IQColor;
+            this.qColor = iQColor;
             this.aColor = iAColor;
         }
     }

@@ -25,7 +25,7 @@ namespace SecurityEngine
         /// including a missing log folder, is swallowed so that logging can never raise a second
         /// error from inside a catch block.
         /// </summary>
-        public static void WriteLog(string init, string exeption)
+        public static void WriteLog(string init, string exception)
         {
             try
             {
@@ -42,7 +42,7 @@ namespace SecurityEngine
                 // The version is read from SecurityConfig.SettingClass, so it must be set before
                 // the first log call or the record shows whatever default it holds.
                 fastLog.WriteLine("Версия программы: {0}, Дата: {1}", SecurityConfig.SettingClass.Version, DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"));
-                fastLog.WriteLine(exeption);
+                fastLog.WriteLine(exception);
                 fastLog.Close();
             }
             catch
@@ -172,7 +172,7 @@ namespace SecurityEngine
 
                 // A missing node or attribute throws NullReferenceException here and in the lines
                 // below. The catch block turns that into a logged false result.
-                switch (xmlElement.SelectSingleNode("result").Attributes["state"].Value.ToString())
+                switch (xmlElement.SelectSingleNode("result").Attributes["state"].Value)
                 {
                     case "EndOfTest":
                         iResultStr.ResEnum = SecurityConfig.ResultEnum.EndOfTest;
@@ -225,12 +225,12 @@ namespace SecurityEngine
                 // has already logged its own message. The connection string is stored only after
                 // the probe succeeds.
                 if (
-                    GetDataBase(xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value.ToString() + ";" +
-                                xmlElement.SelectSingleNode("sqlite").Attributes["advanced"].Value.ToString(),
-                        xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value.ToString()))
+                    GetDataBase(xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value + ";" +
+                                xmlElement.SelectSingleNode("sqlite").Attributes["advanced"].Value,
+                        xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value))
                     SecurityConfig.SettingClass.SqliteConnectString =
-                        "Data Source=" + xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value.ToString() + ";" +
-                        xmlElement.SelectSingleNode("sqlite").Attributes["advanced"].Value.ToString();
+                        "Data Source=" + xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value + ";" +
+                        xmlElement.SelectSingleNode("sqlite").Attributes["advanced"].Value;
                 else
                     return false;
 
@@ -262,12 +262,12 @@ namespace SecurityEngine
 
                 // Font style names are kept as strings and are not checked here. An invalid name
                 // surfaces only where the font is built.
-                iStylesStruct.QName = xmlElement.SelectSingleNode("font").Attributes["qName"].Value.ToString();
-                iStylesStruct.QStyle = xmlElement.SelectSingleNode("font").Attributes["qStyle"].Value.ToString();
+                iStylesStruct.QName = xmlElement.SelectSingleNode("font").Attributes["qName"].Value;
+                iStylesStruct.QStyle = xmlElement.SelectSingleNode("font").Attributes["qStyle"].Value;
                 iStylesStruct.QSize = Convert.ToInt32(xmlElement.SelectSingleNode("font").Attributes["qSize"].Value);
 
-                iStylesStruct.AName = xmlElement.SelectSingleNode("font").Attributes["aName"].Value.ToString();
-                iStylesStruct.AStyle = xmlElement.SelectSingleNode("font").Attributes["aStyle"].Value.ToString();
+                iStylesStruct.AName = xmlElement.SelectSingleNode("font").Attributes["aName"].Value;
+                iStylesStruct.AStyle = xmlElement.SelectSingleNode("font").Attributes["aStyle"].Value;
                 iStylesStruct.ASize = Convert.ToInt32(xmlElement.SelectSingleNode("font").Attributes["aSize"].Value);
 
                 iStylesStruct.QColor = Color.FromArgb(Convert.ToInt32(xmlElement.SelectSingleNode("font").Attributes["qColor"].Value));
@@ -277,8 +277,8 @@ namespace SecurityEngine
                 if (iStylesStruct.AColor.ToArgb() == 0)
                     iStylesStruct.AColor = Color.FromName("Black");
 
-                SecurityConfig.SettingClass.DbName = xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value.ToString();
-                SecurityConfig.SettingClass.AdvancedDb = xmlElement.SelectSingleNode("sqlite").Attributes["advanced"].Value.ToString();
+                SecurityConfig.SettingClass.DbName = xmlElement.SelectSingleNode("sqlite").Attributes["name"].Value;
+                SecurityConfig.SettingClass.AdvancedDb = xmlElement.SelectSingleNode("sqlite").Attributes["advanced"].Value;
                 SecurityConfig.SettingClass.VisualStyles = Convert.ToBoolean(xmlElement.SelectSingleNode("application").Attributes["visualstyles"].Value);
                 SecurityConfig.SettingClass.Position = Convert.ToBoolean(xmlElement.SelectSingleNode("memorypos").Attributes["check"].Value);
                 SecurityConfig.SettingClass.IsMax = Convert.ToBoolean(xmlElement.SelectSingleNode("memorypos").Attributes["max"].Value);
@@ -440,13 +440,13 @@ namespace SecurityEngine
                 xmlElement.SelectSingleNode("color").Attributes["answer"].Value =
                     SecurityConfig.SettingClass.StylesStruct.Answer.ToArgb().ToString();
                 xmlElement.SelectSingleNode("font").Attributes["qName"].Value =
-                    SecurityConfig.SettingClass.StylesStruct.QName.ToString();
+                    SecurityConfig.SettingClass.StylesStruct.QName;
                 xmlElement.SelectSingleNode("font").Attributes["aName"].Value =
-                    SecurityConfig.SettingClass.StylesStruct.AName.ToString();
+                    SecurityConfig.SettingClass.StylesStruct.AName;
                 xmlElement.SelectSingleNode("font").Attributes["qStyle"].Value =
-                    SecurityConfig.SettingClass.StylesStruct.QStyle.ToString();
+                    SecurityConfig.SettingClass.StylesStruct.QStyle;
                 xmlElement.SelectSingleNode("font").Attributes["aStyle"].Value =
-                    SecurityConfig.SettingClass.StylesStruct.AStyle.ToString();
+                    SecurityConfig.SettingClass.StylesStruct.AStyle;
                 xmlElement.SelectSingleNode("font").Attributes["qSize"].Value =
                     SecurityConfig.SettingClass.StylesStruct.QSize.ToString();
                 xmlElement.SelectSingleNode("font").Attributes["aSize"].Value =
@@ -590,7 +590,7 @@ namespace SecurityEngine
                     ticket.SetAttribute("count", "0");
                     xmlElement.AppendChild(ticket);
                 }
-                xmlElement.SelectSingleNode("ticket").Attributes["date"].Value = iDate.ToString();
+                xmlElement.SelectSingleNode("ticket").Attributes["date"].Value = iDate;
                 xmlElement.SelectSingleNode("ticket").Attributes["count"].Value = iCount.ToString();
 
                 xDoc.Save(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
@@ -774,17 +774,17 @@ namespace SecurityEngine
                             iGroup.Id, sbStats, sbIds);
                         reader = command.ExecuteReader();
 
-                        List<SecurityConfig.GenerateStruct> iGeneratStruct = new List<SecurityConfig.GenerateStruct>();
+                        List<SecurityConfig.GenerateStruct> iGenerateStruct = new List<SecurityConfig.GenerateStruct>();
 
                         while (reader.Read())
                         {
-                            iGeneratStruct.Add(new SecurityConfig.GenerateStruct(Convert.ToInt32(reader[0]), reader[1].ToString(),
+                            iGenerateStruct.Add(new SecurityConfig.GenerateStruct(Convert.ToInt32(reader[0]), reader[1].ToString(),
                                 Convert.ToBoolean(reader[2]), Convert.ToInt32(reader[3])));
                         }
 
                         reader.Close();
 
-                        foreach (var iGenerate in iGeneratStruct)
+                        foreach (var iGenerate in iGenerateStruct)
                         {
                             iQuestSet.Add(new SecurityConfig.QuestionStruct(iGenerate.Id, iGroup.Id, iGenerate.Text,
                                 new List<SecurityConfig.AnswerStruct>(), iGenerate.IsYes));
@@ -792,8 +792,8 @@ namespace SecurityEngine
                             // A non-zero STAT marks questions that exclude one another: once one
                             // is picked, no other with the same STAT is drawn from this group.
                             // STAT 0 excludes only that question's own ID.
-                            if (iGenerate.Stat.ToString() != "0")
-                                sbStats.Append("," + iGenerate.Stat.ToString());
+                            if (iGenerate.Stat != 0)
+                                sbStats.Append("," + iGenerate.Stat);
                             else if (sbIds.ToString().IndexOf('A') == 0)
                             {
                                 sbIds.Remove(sbIds.Length - 1, 1);
