@@ -435,9 +435,8 @@ namespace SecurityTests
             DataSet ds = new DataSet();
             da.Fill(ds);
 
-            ds.Tables[0].Columns.Add("num", System.Type.GetType("System.Int32"));
+            ds.Tables[0].Columns.Add("num", typeof(int));
 
-            count = 0;
             if (SecurityConfig.OhranaTest.IsOhr == true)
             {
                 for (count = 0; count < ds.Tables[0].Rows.Count; count++)

@@ -28,61 +28,61 @@ namespace SecurityTests
       switch (SecurityConfig.SettingClass.Category.ToString())
       {
         case "r4":
-          categoryId = 1;
+          categoryId = (int)SecurityConfig.CategoryEnum.r4;
           specRadio.Checked = true;
           gunRadio.Enabled = false;
           break;
 
         case "r5":
-          categoryId = 2;
+          categoryId = (int)SecurityConfig.CategoryEnum.r5;
           gunRadio.Checked = true;
           specRadio.Enabled = false;
           break;
 
         case "r6":
-          categoryId = 3;
+          categoryId = (int)SecurityConfig.CategoryEnum.r6;
           gunRadio.Checked = true;
           specRadio.Enabled = false;
           break;
 
         case "K3":
-          categoryId = 4;
+          categoryId = (int)SecurityConfig.CategoryEnum.K3;
           gunRadio.Checked = true;
           break;
 
         case "K4":
-          categoryId = 5;
+          categoryId = (int)SecurityConfig.CategoryEnum.K4;
           specRadio.Checked = true;
           break;
 
         case "K5":
-          categoryId = 6;
+          categoryId = (int)SecurityConfig.CategoryEnum.K5;
           gunRadio.Checked = true;
           break;
 
         case "K6":
-          categoryId = 7;
+          categoryId = (int)SecurityConfig.CategoryEnum.K6;
           specRadio.Checked = true;
           break;
 
         case "K7":
-          categoryId = 8;
+          categoryId = (int)SecurityConfig.CategoryEnum.K7;
           gunRadio.Checked = true;
           break;
 
         case "K8":
-          categoryId = 9;
+          categoryId = (int)SecurityConfig.CategoryEnum.K8;
           specRadio.Checked = true;
           break;
 
         case "K9":
-          categoryId = 10;
+          categoryId = (int)SecurityConfig.CategoryEnum.K9;
           gunRadio.Checked = true;
           specRadio.Enabled = false;
           break;
 
         case "K10":
-          categoryId = 11;
+          categoryId = (int)SecurityConfig.CategoryEnum.K10;
           gunRadio.Checked = true;
           specRadio.Enabled = false;
           break;
