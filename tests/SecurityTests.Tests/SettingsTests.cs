@@ -7,7 +7,7 @@ using Xunit;
 namespace SecurityTests.Tests
 {
     /// <summary>
-    /// J11: the library's settings calls, round trips through config.xml, and GetSettings' checks.
+    /// The library's settings calls, round trips through config.xml, and GetSettings' checks.
     /// </summary>
     public class SettingsTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace SecurityTests.Tests
 {
     /// <summary>
-    /// J1, J8, J9, J12: the start, the menu, About and the training-organisation window.
+    /// The start, the menu, About and the training-organisation window.
     /// </summary>
     public class StartTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace SecurityTests.Tests
 {
     /// <summary>
-    /// J2 to J7: a test taken through the main window, its rules, its result and its print.
+    /// A test taken through the main window, its rules, its result and its print.
     /// </summary>
     public class TestRunTests : IDisposable
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace SecurityTests.Tests
 {
     /// <summary>
-    /// J10: the update notice at start.
+    /// The update notice at start.
     /// </summary>
     public class UpdateTests
     {
