@@ -644,20 +644,20 @@ namespace SecurityEngine
                 else if (SecurityConfig.SettingClass.Category == SecurityConfig.CategoryEnum.r5)
                     sCat = " AND R5 = '1'";
 
-                string sOldAir = "";
+                string sOldQuest = "";
 
                 // Question IDs split the bank into two sets: the old set is 213 and below, the new
                 // set is 214 and above. Exactly one set is used per test.
                 if (SecurityConfig.SettingClass.OldQuest)
-                    sOldAir = " AND ID < 214 ";
+                    sOldQuest = " AND ID < 214 ";
                 else
-                    sOldAir = " AND ID > 213 ";
+                    sOldQuest = " AND ID > 213 ";
 
                 foreach (var cPredmet in iPredmets)
                 {
                     // RANDOM() with LIMIT draws up to QCount distinct questions per subject. If a
                     // subject has fewer matching rows, the test simply gets fewer questions.
-                    command.CommandText = "SELECT ID, PREDMET_ID, TEXT_Q FROM QUESTIONS_OHR WHERE PREDMET_ID = " + cPredmet.IdPredmet + sCat + sOldAir + 
+                    command.CommandText = "SELECT ID, PREDMET_ID, TEXT_Q FROM QUESTIONS_OHR WHERE PREDMET_ID = " + cPredmet.IdPredmet + sCat + sOldQuest + 
                         " ORDER BY RANDOM() LIMIT " + cPredmet.QCount;
                     reader = command.ExecuteReader();
 
